@@ -27,7 +27,7 @@ namespace BlazorApp.Components.BS5Theme.AppCards
 		public string BodyHeight { get; set; } = string.Empty;
 
 		[Parameter]
-		public bool Disabled { get; set; } = default!;
+		public bool Disabled { get; set; }
 
 		[Parameter]
 		public EventCallback OnClick { get; set; }

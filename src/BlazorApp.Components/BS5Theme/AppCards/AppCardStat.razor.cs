@@ -11,13 +11,13 @@ namespace BlazorApp.Components.BS5Theme.AppCards
         public string SalesFigure { get; set; } = default!;
 
         [Parameter]
-        public bool? IsGain { get; set; } = default!;
+        public bool? IsGain { get; set; }
 
         [Parameter]
-        public bool? IsLoss { get; set; } = default!;
+        public bool? IsLoss { get; set; }
 
         [Parameter]
-        public bool? IsUnchanged { get; set; } = default!;
+        public bool? IsUnchanged { get; set; }
 
         [Parameter]
         public string Amount { get; set; } = default!;
